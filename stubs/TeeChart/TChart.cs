@@ -1,7 +1,7 @@
 // Stand-in for the commercial Steema TeeChart package, which no registry here serves: only the
 // members that FrmMonitor uses. TChart draws each series as a line over the common range of all
-// series, a legend of their titles and the Y range at the left axis; the other settings are plain
-// values that nothing reads.
+// series, a legend of their titles and the Y range at the left axis, on the panel's colour; the
+// other settings are plain values.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
