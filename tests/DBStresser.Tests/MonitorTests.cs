@@ -112,7 +112,14 @@ namespace DBStresser.Tests
                     Application.DoEvents();
                     Thread.Sleep(20);
                 }
-                Find<Button>(monitor, "btnMonitorStop").PerformClick();
+                // Mono disables the windows while a message box is open, and a disabled button
+                // takes no click: Stop is clicked until it has ended the monitor.
+                Button start = Find<Button>(monitor, "btnMonitorStart");
+                for (watch.Restart(); !start.Enabled && watch.Elapsed.TotalSeconds < 30; Thread.Sleep(20))
+                {
+                    Find<Button>(monitor, "btnMonitorStop").PerformClick();
+                    Application.DoEvents();
+                }
             }
             Assert.True(Find<Button>(monitor, "btnMonitorStart").Enabled);
             monitor.Close();
