@@ -23,17 +23,10 @@ namespace Steema.TeeChart.Styles
 
         internal TChart Chart { get; set; }
 
-        /// <summary>
-        /// Called from the monitor thread: the point is stored under the series' lock and the chart
-        /// only invalidated, since the UI thread may be waiting for this thread to end.
-        /// </summary>
         public void Add(DateTime x, double y)
         {
-            lock (this)
-            {
-                XValues.Add(x.ToOADate());
-                YValues.Add(y);
-            }
+            XValues.Add(x.ToOADate());
+            YValues.Add(y);
             if (Chart != null)
                 Chart.Invalidate();
         }

@@ -44,13 +44,11 @@ namespace Steema.TeeChart
             if (plot.Width <= 0 || plot.Height <= 0)
                 return;
 
-            // Points are copied under each series' lock, since the monitor thread adds to them.
             List<double[][]> copies = new List<double[][]>();
             double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue;
             foreach (Line line in Series)
             {
-                lock (line)
-                    copies.Add(new double[][] { line.XValues.ToArray(), line.YValues.ToArray() });
+                copies.Add(new double[][] { line.XValues.ToArray(), line.YValues.ToArray() });
                 foreach (double x in copies[copies.Count - 1][0]) { minX = System.Math.Min(minX, x); maxX = System.Math.Max(maxX, x); }
                 foreach (double y in copies[copies.Count - 1][1]) { minY = System.Math.Min(minY, y); maxY = System.Math.Max(maxY, y); }
             }

@@ -102,10 +102,14 @@ namespace DBStresser.Tests
             Find<TextBox>(monitor, "txtThreadSleep").Text = "50";
             SeriesCollection series = Find<TChart>(monitor, "grphStatistic").Series;
 
+            int addedOffTheUIThread;
             // The worker's message box waits for a click, also while Stop joins the worker.
             using (new System.Threading.Timer(_ => CloseMessageBoxes(seen), null, 0, 50))
             {
                 Find<Button>(monitor, "btnMonitorStart").PerformClick();
+                // Points reach the chart through the UI thread, so none come while it sleeps.
+                Thread.Sleep(500);
+                addedOffTheUIThread = series.Sum(s => s.YValues.Count);
                 Stopwatch watch = Stopwatch.StartNew();
                 while (watch.Elapsed.TotalSeconds < 30 && SeenCount(seen) == 0 && series.Any(s => s.YValues.Count < 2))
                 {
@@ -124,6 +128,7 @@ namespace DBStresser.Tests
             Assert.True(Find<Button>(monitor, "btnMonitorStart").Enabled);
             monitor.Close();
             main.Close();
+            Assert.Equal(0, addedOffTheUIThread);
             if (messages == null)
                 Assert.Empty(seen);
             return series;

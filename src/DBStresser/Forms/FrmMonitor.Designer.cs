@@ -45,6 +45,7 @@ namespace DBStresser.Forms
             this.txtThreadSleep.Size = new System.Drawing.Size(40, 20);
             this.txtThreadSleep.TabIndex = 1;
             this.txtThreadSleep.Text = "1000";
+            this.txtThreadSleep.TextChanged += new System.EventHandler(this.txtThreadSleep_TextChanged);
             // 
             // grphStatistic
             // 

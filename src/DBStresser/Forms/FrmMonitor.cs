@@ -28,6 +28,7 @@ namespace DBStresser.Forms
         private void btnMonitorStart_Click(object sender, EventArgs e)
         {
             alive = true;
+            threadSleep = txtThreadSleep.Text;
             monitorThread = new Thread(new ThreadStart(MonitorLoop));
             monitorThread.Start();
             btnMonitorStart.Enabled = false;
@@ -80,15 +81,15 @@ namespace DBStresser.Forms
                         // is plotted as 0.
                         if( ds != null && ds.Tables[0].Rows.Count > 0)
                         {
-                            ((Steema.TeeChart.Styles.Line)Lines[i])
-                                    .Add(DateTime.Now, Convert.ToDouble(ds.Tables[0].Rows[0][0].ToString()));
+                            AddPoint((Steema.TeeChart.Styles.Line)Lines[i],
+                                    Convert.ToDouble(ds.Tables[0].Rows[0][0].ToString()));
                         }
                         else
                         {
-                            ((Steema.TeeChart.Styles.Line)Lines[i]).Add(DateTime.Now, 0);
+                            AddPoint((Steema.TeeChart.Styles.Line)Lines[i], 0);
                         }
-                        ds.Clear();
-                        ds.Dispose();
+                        ds?.Clear();
+                        ds?.Dispose();
                         
                     }
                 }
@@ -100,9 +101,9 @@ namespace DBStresser.Forms
                 }
                 try
                 {
-                    // The interval in milliseconds is re-read every pass, so edits apply without a
-                    // restart. Non-numeric text skips the pause.
-                    Thread.Sleep(Convert.ToInt32(txtThreadSleep.Text));
+                    // The interval in milliseconds, which txtThreadSleep_TextChanged keeps, is re-read
+                    // every pass, so edits apply without a restart. Non-numeric text skips the pause.
+                    Thread.Sleep(Convert.ToInt32(threadSleep));
                 }
                 catch { }
             }
@@ -112,6 +113,20 @@ namespace DBStresser.Forms
             else
                 datamssql.CloseConnection();
             
+        }
+
+        /// <summary>
+        /// The point is taken now and added on the UI thread, which owns the chart.
+        /// </summary>
+        private void AddPoint(Steema.TeeChart.Styles.Line line, double y)
+        {
+            DateTime x = DateTime.Now;
+            BeginInvoke(new MethodInvoker(delegate { line.Add(x, y); }));
+        }
+
+        private void txtThreadSleep_TextChanged(object sender, EventArgs e)
+        {
+            threadSleep = txtThreadSleep.Text;
         }
 
         /// <summary>
@@ -173,8 +188,8 @@ namespace DBStresser.Forms
 
 
         #region Stats
-        private ArrayList Lines = new ArrayList();
-        private ArrayList SQLs = new ArrayList();
+        private ArrayList Lines = ArrayList.Synchronized(new ArrayList());
+        private ArrayList SQLs = ArrayList.Synchronized(new ArrayList());
         #endregion Stats
 
         private FrmMain parent;
@@ -184,6 +199,7 @@ namespace DBStresser.Forms
         private string connStr;
         private bool isMySQL;
         private bool alive;
+        private string threadSleep;
 
     }
 }
