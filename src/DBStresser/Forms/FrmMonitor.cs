@@ -159,7 +159,7 @@ namespace DBStresser.Forms
 
             this.Lines.Add(line);
             this.SQLs.Add(sql);
-            this.grphStatistic.Series.Add((Steema.TeeChart.Styles.Line)Lines[Lines.Count - 1]);
+            this.grphStatistic.Series.Add(line);
         }
 
         /// <summary>
